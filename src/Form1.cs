@@ -39,10 +39,11 @@ namespace steam切换账号
                 if (accountlist[i] != string.Empty)
                 {
                     // Each line is split on single spaces: field 0 is the user name written to the
-                    // registry, field 2 is the text shown. A non-empty line needs at least three
-                    // fields.
-                    gamelist.Items.Add(accountlist[i].Split(' ')[2]);
-                    if(accountlist[i].Split(' ')[0] == loginFileAccount){
+                    // registry, field 2 is the text shown. A line with fewer than three fields
+                    // gets a blank item.
+                    var fields = accountlist[i].Split(' ');
+                    gamelist.Items.Add(fields.Length > 2 ? fields[2] : "");
+                    if(fields[0] == loginFileAccount){
                         // Runs during construction and raises gameListIndexChanged. accountlist is
                         // already set, so the info box fills in. If several lines match, the last
                         // one stays selected.

@@ -23,7 +23,7 @@ namespace steam切换账号.Tests
         {
             var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Environment.CurrentDirectory = Directory.CreateDirectory(folder).FullName;
-            File.WriteAllLines("Account.txt", new[] { "alice pw1 爱丽丝", "", "bob pw2 鲍勃" });
+            File.WriteAllLines("Account.txt", new[] { "alice pw1 爱丽丝", "", "bob pw2 鲍勃", " " });
             RegistryKey regKey = Registry.CurrentUser.CreateSubKey("software\\Valve\\Steam");
             regKey.SetValue("SteamExe", steamExe);
             regKey.SetValue("AutoLoginUser", autoLoginUser);
@@ -43,7 +43,7 @@ namespace steam切换账号.Tests
             using (var form = start("bob"))
             {
                 var gamelist = (ComboBox)form.Controls["gamelist"];
-                Assert.Equal(new object[] { "爱丽丝", "", "鲍勃" }, gamelist.Items.Cast<object>());
+                Assert.Equal(new object[] { "爱丽丝", "", "鲍勃", "" }, gamelist.Items.Cast<object>());
                 Assert.Equal(2, gamelist.SelectedIndex);
                 Assert.Equal("登录信息: bob pw2 鲍勃", form.Controls["showInfo"].Text);
             }
