@@ -78,6 +78,7 @@ namespace steam切换账号
                 }
                 catch (Win32Exception) { }
                 catch (InvalidOperationException) { }
+                finally { item.Dispose(); }
             }
         }
 
@@ -87,8 +88,10 @@ namespace steam切换账号
         /// <param name="username">要修改的目标</param>
         private void regChange(string username)
         {
-            RegistryKey regKey = Registry.CurrentUser.CreateSubKey("software\\Valve\\Steam");
-            regKey.SetValue("AutoLoginUser", username);
+            using (RegistryKey regKey = Registry.CurrentUser.CreateSubKey("software\\Valve\\Steam"))
+            {
+                regKey.SetValue("AutoLoginUser", username);
+            }
         }
 
         /// <summary>
@@ -98,8 +101,10 @@ namespace steam切换账号
         /// <returns>字段值</returns>
         private string regRead(string regname)
         {
-            RegistryKey regKey = Registry.CurrentUser.CreateSubKey("software\\Valve\\Steam");
-            return regKey.GetValue(regname).ToString();
+            using (RegistryKey regKey = Registry.CurrentUser.CreateSubKey("software\\Valve\\Steam"))
+            {
+                return regKey.GetValue(regname).ToString();
+            }
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -124,7 +129,7 @@ namespace steam切换账号
             regChange(username);
 
             // The executable path is read from the same key the user name was just written to.
-            Process.Start(regRead("SteamExe"));
+            Process.Start(regRead("SteamExe"))?.Dispose();
         }
 
         /// <summary>
