@@ -16,8 +16,8 @@ namespace steam切换账号.Tests
 
         /// <summary>
         /// Starts the form in a new working directory holding Account.txt, with the registry as
-        /// Steam would have left it. Mono reads a key from its file once per process, so the
-        /// values are set here and not by the stand-in.
+        /// Steam would have left it. The values are set here and not by the stand-in, so the form
+        /// reads them without waiting for it.
         /// </summary>
         private static Form1 start(string autoLoginUser)
         {
@@ -32,9 +32,20 @@ namespace steam切换账号.Tests
             return form;
         }
 
+        /// <summary>
+        /// Mono saves a key by emptying its file and writing it again, and a stand-in saves the key
+        /// as it starts: read in that moment, the value is missing, so the key is read again.
+        /// </summary>
         private static string autoLoginUser()
         {
-            return (string)Registry.CurrentUser.CreateSubKey("software\\Valve\\Steam").GetValue("AutoLoginUser");
+            while (true)
+            {
+                using (var regKey = Registry.CurrentUser.CreateSubKey("software\\Valve\\Steam"))
+                {
+                    var user = (string)regKey.GetValue("AutoLoginUser");
+                    if (user != null) return user;
+                }
+            }
         }
 
         [Fact]
@@ -63,8 +74,11 @@ namespace steam切换账号.Tests
         public void SwitchEndsSteamWritesTheUserAndStartsSteamAgain()
         {
             using (var form = start("bob"))
-            using (var steam = Process.Start(steamExe))
+            using (var steam = Process.Start(new ProcessStartInfo(steamExe) { UseShellExecute = false, RedirectStandardOutput = true }))
             {
+                // Logged in, it is done with the key, like a client that has run a while; killed
+                // while saving, it would leave the key's file empty.
+                steam.StandardOutput.ReadLine();
                 ((ComboBox)form.Controls["gamelist"]).SelectedIndex = 0;
                 ((Button)form.Controls["startChange"]).PerformClick();
 
