@@ -19,8 +19,8 @@ class Steam
         regKey.Flush();
         regKey.Close();
 
-        // The switcher writes AutoLoginUser just before it starts this, and Mono saves it a few
-        // seconds later: read it only then, from the key opened anew.
+        // Like a client, it logs in a moment after it starts, as the user that the key names by
+        // then; the key is opened anew, so Mono reads what other processes saved meanwhile.
         Thread.Sleep(5000);
         regKey = Registry.CurrentUser.CreateSubKey("software\\Valve\\Steam");
         Console.WriteLine("logged in as " + regKey.GetValue("AutoLoginUser"));
