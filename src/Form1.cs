@@ -25,7 +25,7 @@ namespace steam切换账号
         public void readAccountList()
         {
             // 避免切换Steam快速刷新界面导致游戏列表刷新到第一个条目
-            var loginFileAccount = regRead("AutoLoginUser");
+            var autoLoginUser = regRead("AutoLoginUser");
 
             try{
                 accountlist = System.IO.File.ReadAllLines("Account.txt");
@@ -43,7 +43,7 @@ namespace steam切换账号
                     // gets a blank item.
                     var fields = accountlist[i].Split(' ');
                     gamelist.Items.Add(fields.Length > 2 ? fields[2] : "");
-                    if(fields[0] == loginFileAccount){
+                    if(fields[0] == autoLoginUser){
                         // Runs during construction and raises gameListIndexChanged. accountlist is
                         // already set, so the info box fills in. If several lines match, the last
                         // one stays selected.
