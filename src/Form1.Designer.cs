@@ -72,7 +72,7 @@ namespace steam切换账号
             this.startChange.TabIndex = 1;
             this.startChange.Text = "切换账号";
             this.startChange.UseVisualStyleBackColor = true;
-            this.startChange.Click += new System.EventHandler(startChange_Click);
+            this.startChange.Click += new System.EventHandler(this.startChange_Click);
             // 
             // showInfo
             // 
